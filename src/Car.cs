@@ -18,10 +18,11 @@ public class Car : MonoBehaviour {
 		//show car along wp
 		wp= current_wp.GetComponent<WP>();
 		if( wp == null){
-			print( name + " "+ current_wp.parent.name + " " + current_wp.name + " wp=null" );
+			print( name + " "+ current_wp.parent?.name + " " + current_wp.name + " wp=null" );
 			Debug.Break();
+			return;
 		}
-		if(wp.next_wps[0] != null){
+		if(wp.next_wps.Length > 0 && wp.next_wps[0] != null){
 			// Faces the car toward its first next waypoint before it moves.
 			transform.forward = wp.next_wps[0].position - transform.position;
 		}
@@ -40,19 +41,20 @@ public class Car : MonoBehaviour {
 		}
 						
 		bool arrived_to_wp = distance <5;
-		bool has_next_wps = wp.next_wps.Length >0;
+		bool has_next_wps = wp != null && wp.next_wps.Length >0;
 
 		if(arrived_to_wp && has_next_wps){
 			//New wp selection
 			int next_wp_id = Random.Range(0, current_wp.GetComponent<WP>().next_wps.Length );
 			Transform _next_wp = current_wp.GetComponent<WP>().next_wps[ next_wp_id ];
 			if(_next_wp == null ){
-				print( name +" _next_wp==null "+"current_wp.name="+ current_wp.parent.name+" "+current_wp.name  );
+				print( name +" _next_wp==null "+"current_wp.name="+ current_wp.parent?.name+" "+current_wp.name  );
 
+			}else{
+				current_wp =  _next_wp;
+				wp= current_wp.GetComponent<WP>();
+				navMeshAgent.SetDestination( current_wp.position );
 			}
-			current_wp =  _next_wp;
-			wp= current_wp.GetComponent<WP>();
-			navMeshAgent.SetDestination( current_wp.position );
 		}
 
 		// Set every frame, so clearing inBrakeZone restores speed 15.
