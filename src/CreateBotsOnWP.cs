@@ -24,7 +24,7 @@ public class CreateBotsOnWP : MonoBehaviour
             {
                 // Incremented first, so the first car's name ends in 1.
                 i++;
-                tg = Instantiate(cars[Random.Range(0, cars.Length)], wp.transform.position, wp.transform.rotation) as GameObject;
+                tg = Instantiate(cars[Random.Range(0, cars.Length)], wp.transform.position, wp.transform.rotation);
                 tg.GetComponent<Car>().current_wp = wp.transform;
                 tg.name += i.ToString();
             }
